@@ -1,0 +1,43 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// Windows Forms wants one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>Finds a form's controls by name and drives a control as a user would.</summary>
+	static class Ui
+	{
+		public static T Find<T>(Form form, string name) where T : Control
+		{
+			return (T)form.Controls.Find(name, true)[0];
+		}
+
+		static void Raise(Control control, string handler, EventArgs e)
+		{
+			typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>A left press at (x, y), as its own click or the second of a double-click.</summary>
+		public static void Press(Control control, int x, int y, int clicks = 1)
+		{
+			Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0));
+		}
+
+		/// <summary>The release: Windows Forms raises Click before MouseUp.</summary>
+		public static void Release(Control control, int x, int y)
+		{
+			Raise(control, "OnClick", EventArgs.Empty);
+			Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+		}
+
+		public static void Click(Control control, int x, int y)
+		{
+			Press(control, x, y);
+			Release(control, x, y);
+		}
+	}
+}
