@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace Codeidea.UltraGraphics
@@ -53,6 +54,31 @@ namespace Codeidea.UltraGraphics
 		{
 			return string.Join(" ", Array.ConvertAll(ThePoints, p => "(" + p.X + "," + p.Y + ")"));
 		}
+
+		internal bool Closed { get { return Kind == MyDrawType.Rectangle || Kind == MyDrawType.Polygon; } }
+
+		/// <summary>Inside a rectangle or polygon; within a few pixels of a line or polyline.</summary>
+		internal bool Contains(Point p)
+		{
+			if (Closed)
+				using (GraphicsPath path = new GraphicsPath())
+				{
+					path.AddPolygon(ThePoints);
+					return path.IsVisible(p);
+				}
+			for (int i = 1; i < ThePoints.Length; i++)
+				if (Distance(p, ThePoints[i - 1], ThePoints[i]) <= 4)
+					return true;
+			return false;
+		}
+
+		private static double Distance(Point p, Point a, Point b)
+		{
+			double dx = b.X - a.X, dy = b.Y - a.Y, length = dx * dx + dy * dy;
+			double t = length == 0 ? 0 : Math.Max(0, Math.Min(1, ((p.X - a.X) * dx + (p.Y - a.Y) * dy) / length));
+			double x = a.X + t * dx - p.X, y = a.Y + t * dy - p.Y;
+			return Math.Sqrt(x * x + y * y);
+		}
 	}
 
 	/// <summary>The canvas control: a page of PageWidth x PageHeight millimetres with a grid.</summary>
@@ -60,6 +86,10 @@ namespace Codeidea.UltraGraphics
 	{
 		private readonly List<MyShape> shapes = new List<MyShape>();
 		private MyShape selected;
+		private int lastShapeId;
+		// The vertices of the shape being drawn; for a rectangle or line, the press and the pointer.
+		private readonly List<Point> drawing = new List<Point>();
+		private MyDrawType drawType;
 		private Brush brush = new SolidBrush(Color.White);
 		private bool brushShow;
 
@@ -75,7 +105,11 @@ namespace Codeidea.UltraGraphics
 		/// <summary>Page size in millimetres, shown at the screen's resolution.</summary>
 		public int PageWidth { get; set; }
 		public int PageHeight { get; set; }
-		public MyDrawType DrawType { get; set; }
+		public MyDrawType DrawType
+		{
+			get { return drawType; }
+			set { drawType = value; drawing.Clear(); Invalidate(); }
+		}
 
 		/// <summary>The canvas brush that fills the page.</summary>
 		public Brush Brush
@@ -122,6 +156,80 @@ namespace Codeidea.UltraGraphics
 			Invalidate();
 		}
 
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			if (e.Button != MouseButtons.Left)
+				return;
+			if (drawType == MyDrawType.Select)
+			{
+				selected = shapes.FindLast(s => s.Contains(e.Location));
+				Invalidate();
+				if (ShapeSelected != null)
+					ShapeSelected(this, new ShapeSelectedEventArgs(selected));
+			}
+			else if (drawType == MyDrawType.Rectangle || drawType == MyDrawType.Line)
+			{
+				drawing.Clear();
+				drawing.Add(e.Location);
+				drawing.Add(e.Location);
+			}
+			else if (e.Clicks < 2)
+			{
+				drawing.Add(e.Location);
+				Invalidate();
+			}
+			else
+			{
+				// A double-click ends a polyline or polygon; its first click placed the last vertex.
+				if (drawing.Count >= (drawType == MyDrawType.Polygon ? 3 : 2))
+					Add(drawing.ToArray());
+				drawing.Clear();
+				Invalidate();
+			}
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove(e);
+			if ((drawType == MyDrawType.Rectangle || drawType == MyDrawType.Line) && drawing.Count == 2)
+			{
+				drawing[1] = e.Location;
+				Invalidate();
+			}
+		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			base.OnMouseUp(e);
+			if ((drawType == MyDrawType.Rectangle || drawType == MyDrawType.Line) && drawing.Count == 2)
+			{
+				Point a = drawing[0], b = e.Location;
+				drawing.Clear();
+				Invalidate();
+				if (a != b)
+					Add(drawType == MyDrawType.Rectangle ? Corners(a, b) : new Point[] { a, b });
+			}
+		}
+
+		private static Point[] Corners(Point a, Point b)
+		{
+			int left = Math.Min(a.X, b.X), top = Math.Min(a.Y, b.Y), right = Math.Max(a.X, b.X), bottom = Math.Max(a.Y, b.Y);
+			return new Point[] { new Point(left, top), new Point(right, top), new Point(right, bottom), new Point(left, bottom) };
+		}
+
+		/// <summary>Appends a finished shape, selects it, then raises ShapeAdded.</summary>
+		private void Add(Point[] points)
+		{
+			MyShape shape = new MyShape(this, drawType, ++lastShapeId, points);
+			shape.ShapeNo = shapes.Count;
+			shapes.Add(shape);
+			selected = shape;
+			Invalidate();
+			if (ShapeAdded != null)
+				ShapeAdded(this, new ShapeAddedEventArgs());
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
@@ -131,6 +239,24 @@ namespace Codeidea.UltraGraphics
 				g.DrawLine(Pens.LightGray, x, 0, x, height);
 			for (int y = GridHeight; y < height; y += GridHeight)
 				g.DrawLine(Pens.LightGray, 0, y, width, y);
+			foreach (MyShape shape in shapes)
+			{
+				if (shape.Closed && brushShow)
+					g.FillPolygon(shape.Brush, shape.ThePoints);
+				if (shape.Closed)
+					g.DrawPolygon(Pens.Black, shape.ThePoints);
+				else
+					g.DrawLines(Pens.Black, shape.ThePoints);
+			}
+			if (selected != null)
+				foreach (Point p in selected.ThePoints)
+					g.FillRectangle(Brushes.Blue, p.X - 3, p.Y - 3, 7, 7);
+			if (drawType == MyDrawType.Rectangle && drawing.Count == 2)
+				g.DrawPolygon(Pens.Gray, Corners(drawing[0], drawing[1]));
+			else if (drawing.Count > 1)
+				g.DrawLines(Pens.Gray, drawing.ToArray());
+			foreach (Point p in drawing)
+				g.DrawRectangle(Pens.Gray, p.X - 2, p.Y - 2, 4, 4);
 			base.OnPaint(e);
 		}
 	}

@@ -39,5 +39,19 @@ namespace Tests
 			Press(control, x, y);
 			Release(control, x, y);
 		}
+
+		public static void DoubleClick(Control control, int x, int y)
+		{
+			Click(control, x, y);
+			Press(control, x, y, 2);
+			Release(control, x, y);
+		}
+
+		public static void Drag(Control control, int x1, int y1, int x2, int y2)
+		{
+			Press(control, x1, y1);
+			Raise(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
+			Release(control, x2, y2);
+		}
 	}
 }
