@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -14,6 +15,29 @@ namespace Tests
 		public static T Find<T>(Form form, string name) where T : Control
 		{
 			return (T)form.Controls.Find(name, true)[0];
+		}
+
+		/// <summary>A dialog's own control, found by its text.</summary>
+		public static T Labelled<T>(Form dialog, string text) where T : Control
+		{
+			return dialog.Controls.OfType<T>().First(c => c.Text == text);
+		}
+
+		/// <summary>Does what a user would do in the next dialog that opens over this form.</summary>
+		public static void Answer(Form owner, Action<Form> answer)
+		{
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				foreach (Form dialog in Application.OpenForms)
+					if (dialog != owner)
+					{
+						timer.Dispose();
+						answer(dialog);
+						return;
+					}
+			};
+			timer.Start();
 		}
 
 		static void Raise(Control control, string handler, EventArgs e)

@@ -865,7 +865,7 @@ namespace StartBrush
 					this.radioLinearGradientBrush.Checked = true;
 					this.tabBrush.SelectedIndex = 1;
 					this.textPoint1Y.Text = ((LinearGradientBrush)e.SelectedShape.Brush).Rectangle.Top.ToString();
-					this.textPoint1X.Text = ((LinearGradientBrush)e.SelectedShape.Brush).Rectangle.Right.ToString();
+					this.textPoint1X.Text = ((LinearGradientBrush)e.SelectedShape.Brush).Rectangle.Left.ToString();
 					// A LinearGradientBrush always has two entries in LinearColors, the start
 					// colour and the end colour.
 					this.btnLinearColor1.BackColor = ((LinearGradientBrush)e.SelectedShape.Brush).LinearColors[0];
@@ -916,7 +916,7 @@ namespace StartBrush
 					this.radioLinearGradientBrush.Checked = true;
 					this.tabBrush.SelectedIndex = 1;
 					this.textPoint1Y.Text = ((LinearGradientBrush)this.myCAD1.Brush).Rectangle.Top.ToString();
-					this.textPoint1X.Text = ((LinearGradientBrush)this.myCAD1.Brush).Rectangle.Right.ToString();
+					this.textPoint1X.Text = ((LinearGradientBrush)this.myCAD1.Brush).Rectangle.Left.ToString();
 					this.btnLinearColor1.BackColor = ((LinearGradientBrush)this.myCAD1.Brush).LinearColors[0];
 					this.btnLinearColor2.BackColor = ((LinearGradientBrush)this.myCAD1.Brush).LinearColors[1];
 				}
