@@ -20,9 +20,11 @@ namespace Tests
 			}
 		}
 
-		// A line, a polyline and a polygon, drawn with the form's buttons.
-		static void DrawThree(MainForm form)
+		// A shown form with a line, a polyline and a polygon, drawn with the form's buttons.
+		static MainForm WithThreeShapes()
 		{
+			MainForm form = new MainForm();
+			form.Show();
 			MyCAD cad = Ui.Find<MyCAD>(form, "myCAD1");
 			Ui.Find<Button>(form, "btnLine").PerformClick();
 			Ui.Drag(cad, 10, 20, 200, 40);
@@ -34,6 +36,7 @@ namespace Tests
 			Ui.Click(cad, 300, 40);
 			Ui.Click(cad, 400, 40);
 			Ui.DoubleClick(cad, 350, 120);
+			return form;
 		}
 
 		static string[] Entries(MainForm form)
@@ -44,10 +47,8 @@ namespace Tests
 		[Fact]
 		public void EachDrawnShapeGetsASelectedComboEntry()
 		{
-			using (MainForm form = new MainForm())
+			using (MainForm form = WithThreeShapes())
 			{
-				form.Show();
-				DrawThree(form);
 				Assert.Equal(new[] { "Line1:(10,20) (200,40)", "PolyLine2:(20,100) (60,140) (100,100)", "Polygon3:(300,40) (400,40) (350,120)" }, Entries(form));
 				Assert.Equal(2, Ui.Find<ComboBox>(form, "comboShapes").SelectedIndex);
 				Assert.Equal("Polygon3", Ui.Find<MyCAD>(form, "myCAD1").GetSelectedShape().Name);
@@ -76,10 +77,8 @@ namespace Tests
 		[Fact]
 		public void ChoosingAnEntrySelectsItsShape()
 		{
-			using (MainForm form = new MainForm())
+			using (MainForm form = WithThreeShapes())
 			{
-				form.Show();
-				DrawThree(form);
 				Ui.Find<ComboBox>(form, "comboShapes").SelectedIndex = 0;
 				Assert.Equal("Line1", Ui.Find<MyCAD>(form, "myCAD1").GetSelectedShape().Name);
 			}
@@ -88,10 +87,8 @@ namespace Tests
 		[Fact]
 		public void DeleteRemovesTheSelectedShapeAndRenumbers()
 		{
-			using (MainForm form = new MainForm())
+			using (MainForm form = WithThreeShapes())
 			{
-				form.Show();
-				DrawThree(form);
 				MyCAD cad = Ui.Find<MyCAD>(form, "myCAD1");
 				Ui.Find<ComboBox>(form, "comboShapes").SelectedIndex = 0;
 				Ui.Find<Button>(form, "btnDeleteShapes").PerformClick();
@@ -104,10 +101,8 @@ namespace Tests
 		[Fact]
 		public void PressInSelectModeSelectsTheShapeHitOrClearsTheCombo()
 		{
-			using (MainForm form = new MainForm())
+			using (MainForm form = WithThreeShapes())
 			{
-				form.Show();
-				DrawThree(form);
 				MyCAD cad = Ui.Find<MyCAD>(form, "myCAD1");
 				ComboBox combo = Ui.Find<ComboBox>(form, "comboShapes");
 				cad.DrawType = MyDrawType.Select;
