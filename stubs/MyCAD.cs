@@ -97,7 +97,6 @@ namespace Codeidea.UltraGraphics
 		{
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
 			GridWidth = 10; GridHeight = 10; PageWidth = 100; PageHeight = 100;
-			DrawType = MyDrawType.Select;
 		}
 
 		public int GridWidth { get; set; }
