@@ -104,6 +104,9 @@ namespace Codeidea.UltraGraphics
 		/// <summary>Page size in millimetres, shown at the screen's resolution.</summary>
 		public int PageWidth { get; set; }
 		public int PageHeight { get; set; }
+		// Rectangles and lines are drawn by a drag, from the press to the release.
+		private bool DrawsByDrag { get { return drawType == MyDrawType.Rectangle || drawType == MyDrawType.Line; } }
+
 		public MyDrawType DrawType
 		{
 			get { return drawType; }
@@ -167,7 +170,7 @@ namespace Codeidea.UltraGraphics
 				if (ShapeSelected != null)
 					ShapeSelected(this, new ShapeSelectedEventArgs(selected));
 			}
-			else if (drawType == MyDrawType.Rectangle || drawType == MyDrawType.Line)
+			else if (DrawsByDrag)
 			{
 				drawing.Clear();
 				drawing.Add(e.Location);
@@ -191,7 +194,7 @@ namespace Codeidea.UltraGraphics
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			if ((drawType == MyDrawType.Rectangle || drawType == MyDrawType.Line) && drawing.Count == 2)
+			if (DrawsByDrag && drawing.Count == 2)
 			{
 				drawing[1] = e.Location;
 				Invalidate();
@@ -201,7 +204,7 @@ namespace Codeidea.UltraGraphics
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
-			if ((drawType == MyDrawType.Rectangle || drawType == MyDrawType.Line) && drawing.Count == 2)
+			if (DrawsByDrag && drawing.Count == 2)
 			{
 				Point a = drawing[0], b = e.Location;
 				drawing.Clear();
@@ -240,10 +243,12 @@ namespace Codeidea.UltraGraphics
 				g.DrawLine(Pens.LightGray, 0, y, width, y);
 			foreach (MyShape shape in shapes)
 			{
-				if (shape.Closed && brushShow)
-					g.FillPolygon(shape.Brush, shape.ThePoints);
 				if (shape.Closed)
+				{
+					if (brushShow)
+						g.FillPolygon(shape.Brush, shape.ThePoints);
 					g.DrawPolygon(Pens.Black, shape.ThePoints);
+				}
 				else
 					g.DrawLines(Pens.Black, shape.ThePoints);
 			}
