@@ -51,6 +51,19 @@ namespace Tests
 			}
 		}
 
+		static readonly string[] PointBoxes = { "textPoint1X", "textPoint1Y", "textPoint2X", "textPoint2Y" };
+
+		static void TypePoints(MainForm form, params string[] texts)
+		{
+			for (int i = 0; i < PointBoxes.Length; i++)
+				Ui.Find<TextBox>(form, PointBoxes[i]).Text = texts[i];
+		}
+
+		static string ShownPoints(MainForm form)
+		{
+			return string.Join(" ", Array.ConvertAll(PointBoxes, name => Ui.Find<TextBox>(form, name).Text));
+		}
+
 		[Fact]
 		public void PanelShowsTheSelectedShapesBrushOrTheCanvasBrush()
 		{
@@ -58,19 +71,22 @@ namespace Tests
 			{
 				MyCAD cad = Ui.Find<MyCAD>(form, "myCAD1");
 				Ui.Find<RadioButton>(form, "radioLinearGradientBrush").PerformClick();
-				Ui.Find<TextBox>(form, "textPoint1X").Text = "10";
-				Ui.Find<TextBox>(form, "textPoint1Y").Text = "20";
+				TypePoints(form, "10", "20", "70", "80");
 				Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
 				Ui.Find<Button>(form, "btnRotateSelecting").PerformClick();
 				Ui.Click(cad, 300, 300);
 				Assert.True(Ui.Find<RadioButton>(form, "radioSolidBrush").Checked);
 				Assert.Equal(3, Ui.Find<TabControl>(form, "tabBrush").SelectedIndex);
 				Assert.Equal(Color.White.ToArgb(), Ui.Find<Button>(form, "btnBrushColor").BackColor.ToArgb());
+				Ui.Find<RadioButton>(form, "radioLinearGradientBrush").PerformClick();
+				TypePoints(form, "30", "40", "150", "160");
+				Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
 				Ui.Click(cad, 60, 60);
 				Assert.True(Ui.Find<RadioButton>(form, "radioLinearGradientBrush").Checked);
 				Assert.Equal(1, Ui.Find<TabControl>(form, "tabBrush").SelectedIndex);
-				Assert.Equal("10", Ui.Find<TextBox>(form, "textPoint1X").Text);
-				Assert.Equal("20", Ui.Find<TextBox>(form, "textPoint1Y").Text);
+				Assert.Equal("10 20 70 80", ShownPoints(form));
+				Ui.Click(cad, 300, 300);
+				Assert.Equal("30 40 150 160", ShownPoints(form));
 			}
 		}
 
@@ -179,9 +195,21 @@ namespace Tests
 
 				Ui.Find<RadioButton>(form, "radioLinearGradientBrush").PerformClick();
 				Ui.Find<TextBox>(form, "textPoint2Y").Text = "fifty";
-				Assert.Throws<FormatException>(() => Ui.Find<Button>(form, "btnUpdateBrush").PerformClick());
+				caption = null;
+				Ui.Answer(form, dialog => { caption = dialog.Text; dialog.Close(); });
+				Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
+				Assert.Equal("StartBrush", caption);
 				Assert.Same(old, shape.Brush);
 				Fill(old);
+
+				MyCAD cad = Ui.Find<MyCAD>(form, "myCAD1");
+				cad.SelectShapeByCode(shape.ShapeId, false);
+				Brush canvasBrush = cad.Brush;
+				caption = null;
+				Ui.Answer(form, dialog => { caption = dialog.Text; dialog.Close(); });
+				Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
+				Assert.Equal("StartBrush", caption);
+				Assert.Same(canvasBrush, cad.Brush);
 			}
 		}
 	}

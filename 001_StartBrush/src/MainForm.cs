@@ -736,8 +736,17 @@ namespace StartBrush
 				{
 					// Convert.ToInt32 throws on empty or non-numeric text. Because the brush is
 					// built first, that happens before the old brush is disposed, so the shape
-					// keeps a usable brush.
-					LinearGradientBrush linearBrush = new LinearGradientBrush(new Point(Convert.ToInt32(this.textPoint1X.Text),Convert.ToInt32(this.textPoint1Y.Text)),new Point(Convert.ToInt32(this.textPoint2X.Text),Convert.ToInt32(this.textPoint2Y.Text)),this.btnLinearColor1.BackColor,this.btnLinearColor2.BackColor);
+					// keeps a usable brush and only the message is shown.
+					LinearGradientBrush linearBrush;
+					try
+					{
+						linearBrush = new LinearGradientBrush(new Point(Convert.ToInt32(this.textPoint1X.Text),Convert.ToInt32(this.textPoint1Y.Text)),new Point(Convert.ToInt32(this.textPoint2X.Text),Convert.ToInt32(this.textPoint2Y.Text)),this.btnLinearColor1.BackColor,this.btnLinearColor2.BackColor);
+					}
+					catch(FormatException)
+					{
+						MessageBox.Show("Type a whole number for each point.","StartBrush",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+						return;
+					}
 					this.myCAD1.GetSelectedShape().Brush.Dispose();
 					this.myCAD1.GetSelectedShape().Brush = linearBrush;
 				}
@@ -787,7 +796,16 @@ namespace StartBrush
 				}
 				else if(this.radioLinearGradientBrush.Checked == true )
 				{
-					LinearGradientBrush linearBrush = new LinearGradientBrush(new Point(Convert.ToInt32(this.textPoint1X.Text),Convert.ToInt32(this.textPoint1Y.Text)),new Point(Convert.ToInt32(this.textPoint2X.Text),Convert.ToInt32(this.textPoint2Y.Text)),this.btnLinearColor1.BackColor,this.btnLinearColor2.BackColor);
+					LinearGradientBrush linearBrush;
+					try
+					{
+						linearBrush = new LinearGradientBrush(new Point(Convert.ToInt32(this.textPoint1X.Text),Convert.ToInt32(this.textPoint1Y.Text)),new Point(Convert.ToInt32(this.textPoint2X.Text),Convert.ToInt32(this.textPoint2Y.Text)),this.btnLinearColor1.BackColor,this.btnLinearColor2.BackColor);
+					}
+					catch(FormatException)
+					{
+						MessageBox.Show("Type a whole number for each point.","StartBrush",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+						return;
+					}
 					this.myCAD1.Brush.Dispose();
 					this.myCAD1.Brush = linearBrush;
 				}
@@ -802,6 +820,7 @@ namespace StartBrush
 					graphicsPath.AddLine(200,200,50,200);
 					graphicsPath.CloseFigure();
 					PathGradientBrush pathBrush = new PathGradientBrush(graphicsPath);
+					graphicsPath.Dispose();
 					pathBrush.CenterColor = this.btnCenterColor.BackColor;
 					pathBrush.SurroundColors = new Color[] {this.btnSurroundColor1.BackColor};
 					this.myCAD1.Brush.Dispose();
@@ -866,6 +885,8 @@ namespace StartBrush
 					this.tabBrush.SelectedIndex = 1;
 					this.textPoint1Y.Text = ((LinearGradientBrush)e.SelectedShape.Brush).Rectangle.Top.ToString();
 					this.textPoint1X.Text = ((LinearGradientBrush)e.SelectedShape.Brush).Rectangle.Left.ToString();
+					this.textPoint2Y.Text = ((LinearGradientBrush)e.SelectedShape.Brush).Rectangle.Bottom.ToString();
+					this.textPoint2X.Text = ((LinearGradientBrush)e.SelectedShape.Brush).Rectangle.Right.ToString();
 					// A LinearGradientBrush always has two entries in LinearColors, the start
 					// colour and the end colour.
 					this.btnLinearColor1.BackColor = ((LinearGradientBrush)e.SelectedShape.Brush).LinearColors[0];
@@ -917,6 +938,8 @@ namespace StartBrush
 					this.tabBrush.SelectedIndex = 1;
 					this.textPoint1Y.Text = ((LinearGradientBrush)this.myCAD1.Brush).Rectangle.Top.ToString();
 					this.textPoint1X.Text = ((LinearGradientBrush)this.myCAD1.Brush).Rectangle.Left.ToString();
+					this.textPoint2Y.Text = ((LinearGradientBrush)this.myCAD1.Brush).Rectangle.Bottom.ToString();
+					this.textPoint2X.Text = ((LinearGradientBrush)this.myCAD1.Brush).Rectangle.Right.ToString();
 					this.btnLinearColor1.BackColor = ((LinearGradientBrush)this.myCAD1.Brush).LinearColors[0];
 					this.btnLinearColor2.BackColor = ((LinearGradientBrush)this.myCAD1.Brush).LinearColors[1];
 				}
@@ -964,13 +987,25 @@ namespace StartBrush
 		private void btnSelectBitmap_Click(object sender, System.EventArgs e)
 		{
 			// Filter index 1 is BMP, so that type is the one offered first.
-			this.openFileDialog1.InitialDirectory= Application.ExecutablePath;
+			this.openFileDialog1.InitialDirectory= Application.StartupPath;
 			this.openFileDialog1.Filter ="BMP(*.bmp)|*.bmp|JPEG(*.jpg;*.jpe;*.jpeg)|*.jpg;*.jpe;*.jpeg|All files(*.*)|*.*";
 			if(this.openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				// The bitmap is loaded from the chosen file and becomes the source image for any
 				// later texture brush.
-				Bitmap bitmap = new Bitmap(this.openFileDialog1.FileName);
+				Bitmap bitmap;
+				try
+				{
+					bitmap = new Bitmap(this.openFileDialog1.FileName);
+				}
+				catch(ArgumentException)
+				{
+					MessageBox.Show("The chosen file is not a picture.","StartBrush",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
+					return;
+				}
+				// The picture it replaces is released; brushes hold their own copies.
+				if(this.pictureBox1.Image != null)
+					this.pictureBox1.Image.Dispose();
 				this.pictureBox1.Image = bitmap;
 			}			
 		}
@@ -984,7 +1019,10 @@ namespace StartBrush
 		private void btnClear_Click(object sender, System.EventArgs e)
 		{
 			if(this.pictureBox1.Image != null)
+			{
+				this.pictureBox1.Image.Dispose();
 				this.pictureBox1.Image = null;
+			}
 		}
 
 		private void btnBrushColor_Click(object sender, System.EventArgs e)
