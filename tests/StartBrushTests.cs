@@ -180,6 +180,15 @@ namespace Tests
 			}
 		}
 
+		// Presses Update brush, closes the message that it shows and gives the message's caption.
+		static string UpdateShowsMessage(MainForm form)
+		{
+			string caption = null;
+			Ui.Answer(form, dialog => { caption = dialog.Text; dialog.Close(); });
+			Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
+			return caption;
+		}
+
 		[Fact]
 		public void FailedUpdatesKeepAUsableBrush()
 		{
@@ -187,28 +196,19 @@ namespace Tests
 			{
 				MyShape shape = Ui.Find<MyCAD>(form, "myCAD1").GetSelectedShape();
 				Brush old = shape.Brush;
-				string caption = null;
 				Ui.Find<RadioButton>(form, "radioTextureBrush").PerformClick();
-				Ui.Answer(form, dialog => { caption = dialog.Text; dialog.Close(); });
-				Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
-				Assert.Equal("StartBrush", caption);
+				Assert.Equal("StartBrush", UpdateShowsMessage(form));
 
 				Ui.Find<RadioButton>(form, "radioLinearGradientBrush").PerformClick();
 				Ui.Find<TextBox>(form, "textPoint2Y").Text = "fifty";
-				caption = null;
-				Ui.Answer(form, dialog => { caption = dialog.Text; dialog.Close(); });
-				Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
-				Assert.Equal("StartBrush", caption);
+				Assert.Equal("StartBrush", UpdateShowsMessage(form));
 				Assert.Same(old, shape.Brush);
 				Fill(old);
 
 				MyCAD cad = Ui.Find<MyCAD>(form, "myCAD1");
 				cad.SelectShapeByCode(shape.ShapeId, false);
 				Brush canvasBrush = cad.Brush;
-				caption = null;
-				Ui.Answer(form, dialog => { caption = dialog.Text; dialog.Close(); });
-				Ui.Find<Button>(form, "btnUpdateBrush").PerformClick();
-				Assert.Equal("StartBrush", caption);
+				Assert.Equal("StartBrush", UpdateShowsMessage(form));
 				Assert.Same(canvasBrush, cad.Brush);
 			}
 		}
