@@ -195,7 +195,7 @@ namespace StartBrush
 			this.radioSolidBrush.TabIndex = 3;
 			this.radioSolidBrush.Text = "SolidBrush";
 			this.radioSolidBrush.Click += new System.EventHandler(this.radioSolidBrush_Click);
-			this.radioSolidBrush.CheckedChanged += new System.EventHandler(this.radioButton4_CheckedChanged);
+			this.radioSolidBrush.CheckedChanged += new System.EventHandler(this.radioSolidBrush_CheckedChanged);
 			// 
 			// radioPathGradientBrush
 			// 
@@ -653,7 +653,7 @@ namespace StartBrush
 			Application.Run(new MainForm());
 		}
 
-		private void radioButton4_CheckedChanged(object sender, System.EventArgs e)
+		private void radioSolidBrush_CheckedChanged(object sender, System.EventArgs e)
 		{
 		
 		}
